@@ -141,8 +141,8 @@ namespace DrariMex
 
 
 			Pen pen = new Pen(Color.LightGray, 1);
-			// The border takes the parent's width and height rather than the row's own bounds.
-			Rectangle rect = new Rectangle(bounds.X, bounds.Y, Parent.Width, Parent.Height);
+			// The border takes the row's own bounds.
+			Rectangle rect = new Rectangle(bounds.X, bounds.Y, bounds.Width, bounds.Height);
 			g.DrawRectangle(pen, rect);
 		}
 

@@ -56,5 +56,13 @@ namespace DrariMex
             Bitmap bmp = Draw(new KListItem2 { Text = "Title" });
             Assert.InRange(FirstX(bmp, 0, 20, Blue), 0, 8);
         }
+
+        [Fact]
+        public void BorderKeepsToTheRow()
+        {
+            Bitmap bmp = Draw(new KListItem2 { Text = "Title" });
+            Assert.Equal(Color.LightGray.ToArgb(), bmp.GetPixel(150, 60).ToArgb());
+            Assert.Equal(-1, FirstX(bmp, 61, 200, c => c.ToArgb() == Color.LightGray.ToArgb()));
+        }
     }
 }

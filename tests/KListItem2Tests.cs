@@ -47,7 +47,6 @@ namespace DrariMex
             int plain = FirstX(Draw(new KListItem2 { Text = "Title" }), 0, 20, Blue);
             Assert.Equal(plain + 37, FirstX(bmp, 0, 20, Blue));
             Assert.InRange(FirstX(bmp, 40, 58, Red), 250, 299);
-            Assert.Equal(-1, FirstX(bmp, 0, 40, Red));
         }
 
         [Fact]

@@ -36,7 +36,7 @@ namespace DrariMex
             Bitmap icon = new Bitmap(32, 32);
             using (Graphics g = Graphics.FromImage(icon))
                 g.Clear(Color.Lime);
-            Bitmap bmp = Draw(new KListItem2 { Image_icon = icon, Text = "Title", Text2 = "d", Text3 = "n", Text4 = "red" });
+            Bitmap bmp = Draw(new KListItem2 { Image_icon = icon, Text = "Title", Text4 = "red" });
 
             // (60 - 32) / 2 = 14: the icon fills rows 14 to 45.
             Assert.NotEqual(Color.Lime.ToArgb(), bmp.GetPixel(16, 13).ToArgb());

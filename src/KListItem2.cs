@@ -122,28 +122,30 @@ namespace DrariMex
 			}
 
 			g.DrawString(" " + m_texte, fonttext1,
-				new SolidBrush(Color.SteelBlue), xbutton + bounds.X, bounds.Y);
+				Brushes.SteelBlue, xbutton + bounds.X, bounds.Y);
 			// Right-aligned against the parent's right edge: the trailing space in the measured
 			// string leaves a one-space margin before that edge.
 			g.DrawString(m_texte2, fonttext2,
-				 new SolidBrush(Color.Black),
+				 Brushes.Black,
 				 Parent.Bounds.X + Parent.Width - (g.MeasureString(m_texte2 + " ", fonttext2)).Width,
 				 bounds.Y);
 
 			// The second line sits 40 pixels below the top and is indented 20 pixels further than
 			// the title.
 			g.DrawString(" " + m_texte3, fonttext2,
-				new SolidBrush(Color.Black), xbutton + bounds.X + 20, bounds.Y + 40);
+				Brushes.Black, xbutton + bounds.X + 20, bounds.Y + 40);
 			g.DrawString(m_texte4, fonttext2,
-				 new SolidBrush(Color.Red),
+				 Brushes.Red,
 				 Parent.Bounds.X + Parent.Width - (g.MeasureString(m_texte4 + " ", fonttext2)).Width,
 				 bounds.Y + 40);
 
 
-			Pen pen = new Pen(Color.LightGray, 1);
+			Pen pen = Pens.LightGray;
 			// The border takes the row's own bounds.
 			Rectangle rect = new Rectangle(bounds.X, bounds.Y, bounds.Width, bounds.Height);
 			g.DrawRectangle(pen, rect);
+			fonttext1.Dispose();
+			fonttext2.Dispose();
 		}
 
         public void OnMouseDown(int X, int Y, ref bool DoScroll)

@@ -127,7 +127,7 @@ namespace DrariMex
 			// string leaves a one-space margin before that edge.
 			g.DrawString(m_texte2, fonttext2,
 				 Brushes.Black,
-				 Parent.Bounds.X + Parent.Width - (g.MeasureString(m_texte2 + " ", fonttext2)).Width,
+				 Parent.Width - (g.MeasureString(m_texte2 + " ", fonttext2)).Width,
 				 bounds.Y);
 
 			// The second line sits 40 pixels below the top and is indented 20 pixels further than
@@ -136,7 +136,7 @@ namespace DrariMex
 				Brushes.Black, xbutton + bounds.X + 20, bounds.Y + 40);
 			g.DrawString(m_texte4, fonttext2,
 				 Brushes.Red,
-				 Parent.Bounds.X + Parent.Width - (g.MeasureString(m_texte4 + " ", fonttext2)).Width,
+				 Parent.Width - (g.MeasureString(m_texte4 + " ", fonttext2)).Width,
 				 bounds.Y + 40);
 
 

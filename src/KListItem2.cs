@@ -98,7 +98,7 @@ namespace DrariMex
 		{
 			Font fonttext1 = new Font("Verdana", 11, FontStyle.Regular);
 			Font fonttext2 = new Font("Verdana", 9, FontStyle.Regular);
-			int xbutton = 0;
+			int xtext = 0;
 
 			try
 			{
@@ -109,11 +109,11 @@ namespace DrariMex
 					g.DrawImage(Image_icon, bounds.X, bounds.Y + (bounds.Height - Image_icon.Height) / 2);
 					// Text starts 5 pixels past the icon's right edge; with no icon it starts at
 					// the row's left edge.
-					xbutton = Image_icon.Width + 5;
+					xtext = Image_icon.Width + 5;
 				}
 				else
 				{
-					xbutton = 0;
+					xtext = 0;
 				}
 			}
 			catch (Exception)
@@ -122,7 +122,7 @@ namespace DrariMex
 			}
 
 			g.DrawString(" " + m_texte, fonttext1,
-				Brushes.SteelBlue, xbutton + bounds.X, bounds.Y);
+				Brushes.SteelBlue, xtext + bounds.X, bounds.Y);
 			// Right-aligned against the parent's right edge: the trailing space in the measured
 			// string leaves a one-space margin before that edge.
 			g.DrawString(m_texte2, fonttext2,
@@ -133,7 +133,7 @@ namespace DrariMex
 			// The second line sits 40 pixels below the top and is indented 20 pixels further than
 			// the title.
 			g.DrawString(" " + m_texte3, fonttext2,
-				Brushes.Black, xbutton + bounds.X + 20, bounds.Y + 40);
+				Brushes.Black, xtext + bounds.X + 20, bounds.Y + 40);
 			g.DrawString(m_texte4, fonttext2,
 				 Brushes.Red,
 				 Parent.Width - (g.MeasureString(m_texte4 + " ", fonttext2)).Width,

@@ -140,10 +140,7 @@ namespace DrariMex
 				 bounds.Y + 40);
 
 
-			Pen pen = Pens.LightGray;
-			// The border takes the row's own bounds.
-			Rectangle rect = new Rectangle(bounds.X, bounds.Y, bounds.Width, bounds.Height);
-			g.DrawRectangle(pen, rect);
+			g.DrawRectangle(Pens.LightGray, bounds);
 			fonttext1.Dispose();
 			fonttext2.Dispose();
 		}
